@@ -2,6 +2,7 @@ namespace Ixvotix.Design.SignalLab
 {
     public static class ModuleInitializer
     {    
+        [System.Runtime.CompilerServices.ModuleInitializer]
         public static void Run()
         {
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();

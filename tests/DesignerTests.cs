@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.Loader;
 using Xunit;
 
 namespace Ixvotix.Design.SignalLab.Tests
@@ -33,6 +35,16 @@ namespace Ixvotix.Design.SignalLab.Tests
             File.Move( _Package + ".away", _Package );
             new LocalComponentDesigner();
             Assert.NotEqual( IntPtr.Zero, _Handle.GetValue( null ) );
+        }
+
+        [Fact]
+        public void LoadingTheAssemblyLoadsThePackage()
+        {
+            var output = new StringWriter();
+            Console.SetOut( output );
+            var assembly = new AssemblyLoadContext( "fresh" ).LoadFromAssemblyPath( typeof( LocalEditorsAccess ).Assembly.Location );
+            RuntimeHelpers.RunModuleConstructor( assembly.ManifestModule.ModuleHandle );
+            Assert.Contains( "SignalLabDsnVSD16.bpl", output.ToString() );
         }
     }
 }
