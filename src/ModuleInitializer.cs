@@ -9,9 +9,7 @@ namespace Ixvotix.Design.SignalLab
 			try
 			{
 				// GetTypes can throw if a type fails to load, and then no hook runs.
-				var types = assembly.GetTypes();
-				
-				foreach( var type in types )
+				foreach( var type in assembly.GetTypes() )
 				{
 					try
 					{
